@@ -43,9 +43,9 @@ namespace HYArchMethodLibrary.Utils
                 rhv.GetWinding(m_ptCurNode, ref bf);
                 if (af == bf)
                 {
-                    // With winding -1 the larger radius sorts first; any other shared winding puts
+                    // With winding 1 the larger radius sorts first; any other shared winding puts
                     // the smaller radius first, so the radius order flips with direction.
-                    if (af == -1)
+                    if (af == 1)
                     {
                         if (lhv.Radius > rhv.Radius)
                         {
