@@ -59,6 +59,7 @@ namespace HYArchMethodLibrary.Utils
                             return -1;
                         }
                     }
+                    return lhv.Radius == rhv.Radius ? 0 : 1;
                 }
                 else
                 {
@@ -77,7 +78,7 @@ namespace HYArchMethodLibrary.Utils
                     return -1;
                 }
             }
-            // Every case not ranked earlier returns 1, so this method never returns 0.
+            // Every case not ranked earlier returns 1.
             return 1;
         }
     }

@@ -23,6 +23,7 @@ namespace HYArchMethodLibrary.Utils.Tests
             poles.Sort(new AngleComparer(node, Math.PI / 2));
 
             Assert.Equal(new[] { west, clockwise1, clockwise3, east, anticlockwise2, anticlockwise1, justBefore }, poles);
+            Assert.Equal(0, new AngleComparer(node, 0).Compare(east, east));
         }
     }
 }
