@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using Autodesk.Revit.DB;
 
 namespace HYArchMethodLibrary.Utils
@@ -14,7 +13,6 @@ namespace HYArchMethodLibrary.Utils
         private double m_referenceStartAngle;
 
         // 构造
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public AngleComparer(XYZ ptCurNode, double referenceStartAngle)
         {
             m_ptCurNode = ptCurNode;
@@ -22,7 +20,6 @@ namespace HYArchMethodLibrary.Utils
         }
 
         // 比较函数
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int Compare(Pole lhv, Pole rhv)
         {
             double a = 0.0;
